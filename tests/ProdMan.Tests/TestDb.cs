@@ -63,6 +63,23 @@ namespace ProdMan.Tests
             return (T)field.GetValue(target);
         }
 
+        // 라벨 프린터 대체가 표준 출력에 쓰는 내용
+        protected static string Labels(Action act)
+        {
+            TextWriter twOut = Console.Out;
+            StringWriter swLabel = new StringWriter();
+            Console.SetOut(swLabel);
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Console.SetOut(twOut);
+            }
+            return swLabel.ToString();
+        }
+
         public virtual void Dispose()
         {
             dialogs.Dispose();
