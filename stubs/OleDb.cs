@@ -128,10 +128,8 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbCommand : IDisposable
+    public class OleDbCommand
     {
-        public OleDbCommand() { }
-
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             CommandText = cmdText;
@@ -162,7 +160,7 @@ namespace System.Data.OleDb
         public void Dispose() { }
     }
 
-    public class OleDbDataAdapter : IDisposable
+    public class OleDbDataAdapter
     {
         public OleDbDataAdapter() { }
 
@@ -180,7 +178,7 @@ namespace System.Data.OleDb
                 // [Sheet1$] 의 시트를 첫 행을 열 이름으로 읽는다
                 Match mSheet = Regex.Match(SelectCommand.CommandText, @"\[(.+?)\$\]");
                 DataTable dtSheet = MiniExcel.QueryAsDataTable(SelectCommand.Connection.ExcelFile, true, mSheet.Groups[1].Value);
-                dtSheet.TableName = dataSet.Tables.Contains("Table") ? "Table" + dataSet.Tables.Count : "Table";
+                dtSheet.TableName = "Table";
                 dataSet.Tables.Add(dtSheet);
                 return dtSheet.Rows.Count;
             }

@@ -83,6 +83,7 @@ namespace ProdMan.Tests
         public virtual void Dispose()
         {
             dialogs.Dispose();
+            Directory.Delete(strDir, true);
         }
     }
 }
