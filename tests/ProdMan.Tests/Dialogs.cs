@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -43,14 +44,17 @@ namespace ProdMan.Tests
                 {
                     handled.Add(form);
                     Texts.Add((string)Field(form, type, "msgbox_text"));
-                    bool bolQuestion = (MessageBoxButtons)Field(form, type, "msgbox_buttons") == MessageBoxButtons.YesNo;
+                            bool bolQuestion = (MessageBoxButtons)Field(form, type, "msgbox_buttons") == MessageBoxButtons.YesNo;
                     form.DialogResult = bolQuestion ? Answer : DialogResult.OK;
                 }
                 else if (type.Name == "DialogForm")
                 {
                     handled.Add(form);
+                    // 파일의 폴더로 옮겨 가서 파일 이름을 적고 열기/저장을 누른다
                     object dialog = Field(form, type, "owner");
-                    ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = FilePath;
+                    object fileView = Field(dialog, typeof(FileDialog), "mwfFileView");
+                    fileView.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(fileView, new object[] { null, Path.GetDirectoryName(FilePath) });
+                    ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = Path.GetFileName(FilePath);
                     form.BeginInvoke(new Action(((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick));
                 }
                 else
