@@ -28,7 +28,6 @@ namespace System.Data.OleDb
     {
         internal SqliteConnection SqliteCnn;   // Jet: SQLite 연결
         internal string ExcelFile;             // ACE: 읽을 .xlsx 파일
-        private ConnectionState cnnState = ConnectionState.Closed;
 
         static OleDbConnection()
         {
@@ -46,12 +45,12 @@ namespace System.Data.OleDb
 
         public ConnectionState State
         {
-            get { return cnnState; }
+            get { return SqliteCnn != null || ExcelFile != null ? ConnectionState.Open : ConnectionState.Closed; }
         }
 
         public void Open()
         {
-            if (cnnState == ConnectionState.Open)
+            if (State == ConnectionState.Open)
             {
                 throw new InvalidOperationException("The connection is already Open (state=Open).");
             }
@@ -77,7 +76,6 @@ namespace System.Data.OleDb
             {
                 throw new InvalidOperationException("The '" + strProvider + "' provider is not registered on the local machine.");
             }
-            cnnState = ConnectionState.Open;
         }
 
         public void Close()
@@ -89,7 +87,6 @@ namespace System.Data.OleDb
                 SqliteCnn = null;
             }
             ExcelFile = null;
-            cnnState = ConnectionState.Closed;
         }
 
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
