@@ -41,19 +41,21 @@ namespace ProdMan
         {
             Bitmap image = new Bitmap(this.picBox.Width, this.picBox.Height);
             Graphics graphics = Graphics.FromImage(image);
-            graphics.FillRectangle(new SolidBrush(Color.DarkBlue), 0, 0, this.picBox.Width, this.picBox.Height);
+            graphics.FillRectangle(Brushes.DarkBlue, 0, 0, this.picBox.Width, this.picBox.Height);
             this.iWidth = this.picBox.Width / ClsBox.COL_CNT;
             this.iHeight = this.picBox.Height / ClsBox.ROW_CNT;
             for (int i = 0; i < ClsBox.COL_CNT; i++)
             {
                 for (int j = 0; j < ClsBox.ROW_CNT; j++)
                 {
-                    graphics.DrawRectangle(new Pen(Color.Black, 1f), (int) (i * this.iWidth), (int) (j * this.iHeight), this.iWidth, this.iHeight);
-                    graphics.DrawRectangle(new Pen(Color.White, 1f), (int) ((i * this.iWidth) - 1), (int) ((j * this.iHeight) - 1), (int) (this.iWidth - 2), (int) (this.iHeight - 2));
-                    graphics.DrawRectangle(new Pen(Color.White, 1f), (int) ((i * this.iWidth) - 2), (int) ((j * this.iHeight) - 2), (int) (this.iWidth - 4), (int) (this.iHeight - 4));
+                    graphics.DrawRectangle(Pens.Black, (int) (i * this.iWidth), (int) (j * this.iHeight), this.iWidth, this.iHeight);
+                    graphics.DrawRectangle(Pens.White, (int) ((i * this.iWidth) - 1), (int) ((j * this.iHeight) - 1), (int) (this.iWidth - 2), (int) (this.iHeight - 2));
+                    graphics.DrawRectangle(Pens.White, (int) ((i * this.iWidth) - 2), (int) ((j * this.iHeight) - 2), (int) (this.iWidth - 4), (int) (this.iHeight - 4));
                 }
             }
             this.InitBox(iPage, graphics);
+            graphics.Dispose();
+            if (this.picBox.Image != null) this.picBox.Image.Dispose();     // 이전 페이지 그림
             this.picBox.Image = image;
         }
 
@@ -91,6 +93,7 @@ namespace ProdMan
         {
             int x = 0;
             int y = 0;
+            Font fntName = new Font("굴림체", 12f, FontStyle.Bold);
             y = iBoxNo / ClsBox.COL_CNT;
             x = iBoxNo - (ClsBox.COL_CNT * y);
             if (x == 0)
@@ -100,14 +103,15 @@ namespace ProdMan
             }
             if (isUsed == false)
             {
-                gr.FillRectangle(new SolidBrush(Color.White), (float) (((x - 1) * this.iWidth) + 3), (float) ((y * this.iHeight) + 3), (float) (this.iWidth - 6), (float) (this.iHeight - 6));
-                gr.DrawString(strName, new Font("굴림체", 12f, FontStyle.Bold), Brushes.Black, new RectangleF((float) (((x - 1) * this.iWidth) + 4), (float) ((y * this.iHeight) + 4), (float) (this.iWidth - 8), (float) (this.iHeight - 8)));
+                gr.FillRectangle(Brushes.White, (float) (((x - 1) * this.iWidth) + 3), (float) ((y * this.iHeight) + 3), (float) (this.iWidth - 6), (float) (this.iHeight - 6));
+                gr.DrawString(strName, fntName, Brushes.Black, new RectangleF((float) (((x - 1) * this.iWidth) + 4), (float) ((y * this.iHeight) + 4), (float) (this.iWidth - 8), (float) (this.iHeight - 8)));
             }
             else
             {
-                gr.FillRectangle(new SolidBrush(Color.DarkBlue), (float) (((x - 1) * this.iWidth) + 3), (float) ((y * this.iHeight) + 3), (float) (this.iWidth - 6), (float) (this.iHeight - 6));
-                gr.DrawString(strName, new Font("굴림체", 12f, FontStyle.Bold), Brushes.White, new RectangleF((float) (((x - 1) * this.iWidth) + 4), (float) ((y * this.iHeight) + 4), (float) (this.iWidth - 8), (float) (this.iHeight - 8)));
+                gr.FillRectangle(Brushes.DarkBlue, (float) (((x - 1) * this.iWidth) + 3), (float) ((y * this.iHeight) + 3), (float) (this.iWidth - 6), (float) (this.iHeight - 6));
+                gr.DrawString(strName, fntName, Brushes.White, new RectangleF((float) (((x - 1) * this.iWidth) + 4), (float) ((y * this.iHeight) + 4), (float) (this.iWidth - 8), (float) (this.iHeight - 8)));
             }
+            fntName.Dispose();
         }
 
         private void cmdFirst_Click(object sender, EventArgs e)
@@ -153,6 +157,10 @@ namespace ProdMan
             {
                 this.strCode = string.Format("{0}", (this.iPageNo * (ClsBox.COL_CNT * ClsBox.ROW_CNT)) + int.Parse(this.strCode));
                 base.Close();
+            }
+            else
+            {
+                this.strCode = "";     // 다른 박스에서 놓으면 고르지 않은 것
             }
         }
 

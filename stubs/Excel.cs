@@ -12,7 +12,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlFileFormat { xlOpenXMLWorkbook = 51 }
 
-    public enum XlSaveAsAccessMode { xlShared = 2 }
+    public enum XlSaveAsAccessMode { xlNoChange = 1 }
 
     public class ApplicationClass
     {

@@ -7,6 +7,7 @@
 //    STR(n) (a registered function: the number as text, a leading space when it is positive) and
 //    '+' joining text (outside string literals, a '+' beside a string literal or a text function
 //    becomes '||').
+//    BeginTransaction gives a SQLite transaction, committed or rolled back as one.
 //  - Microsoft.ACE.OLEDB.12.0 (Extended Properties=Excel): the Data Source .xlsx is read with
 //    MiniExcel; SELECT * FROM [Sheet1$] gives that sheet, its first row naming the columns.
 using System.Data;
@@ -89,6 +90,15 @@ namespace System.Data.OleDb
             ExcelFile = null;
         }
 
+        public OleDbTransaction BeginTransaction()
+        {
+            if (SqliteCnn == null)
+            {
+                throw new InvalidOperationException("BeginTransaction requires an open and available Connection.");
+            }
+            return new OleDbTransaction(SqliteCnn.BeginTransaction());
+        }
+
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
             if (schema != OleDbSchemaGuid.Columns || SqliteCnn == null)
@@ -125,6 +135,27 @@ namespace System.Data.OleDb
         }
     }
 
+    // Jet 트랜잭션: SQLite 트랜잭션으로
+    public class OleDbTransaction
+    {
+        internal readonly SqliteTransaction SqliteTran;
+
+        internal OleDbTransaction(SqliteTransaction sqliteTran)
+        {
+            SqliteTran = sqliteTran;
+        }
+
+        public void Commit()
+        {
+            SqliteTran.Commit();
+        }
+
+        public void Rollback()
+        {
+            SqliteTran.Rollback();
+        }
+    }
+
     public class OleDbCommand
     {
         public OleDbCommand(string cmdText, OleDbConnection connection)
@@ -136,6 +167,8 @@ namespace System.Data.OleDb
         public string CommandText { get; set; }
 
         public OleDbConnection Connection { get; set; }
+
+        public OleDbTransaction Transaction { get; set; }
 
         public int ExecuteNonQuery()
         {
@@ -151,7 +184,7 @@ namespace System.Data.OleDb
             {
                 throw new InvalidOperationException("ExecuteNonQuery requires an open and available Connection. The connection's current state is closed.");
             }
-            return new SqliteCommand(JetSql.Translate(CommandText), Connection.SqliteCnn);
+            return new SqliteCommand(JetSql.Translate(CommandText), Connection.SqliteCnn, Transaction == null ? null : Transaction.SqliteTran);
         }
 
         public void Dispose() { }

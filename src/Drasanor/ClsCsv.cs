@@ -22,9 +22,10 @@ namespace ProdMan
 			DialogResult dlgRtn = dlg.ShowDialog();
 			if (dlgRtn == DialogResult.OK)
 			{
+				StreamWriter sw = null;
 				try
 				{
-					StreamWriter sw = new StreamWriter(dlg.FileName, false, System.Text.Encoding.Default);	// 인코딩 형식을 지정하지 않으면 메모장에서 글자가 깨짐(파일이 다를 경우 Unicode가 적용되지 않는다.)
+					sw = new StreamWriter(dlg.FileName, false, System.Text.Encoding.Default);	// 인코딩 형식을 지정하지 않으면 메모장에서 글자가 깨짐(파일이 다를 경우 Unicode가 적용되지 않는다.)
 
 					// 파일 Header 삽입
 					sw.Write("점포코드");	sw.Write(",");
@@ -55,13 +56,14 @@ namespace ProdMan
 							sw.Write("\r\n");
 					}
 
-					ClsLib.ShowMsg("저장 되었습니다.");
+					sw.Close();	// 파일을 다 쓴 뒤에 알린다
 
-					sw.Close();
+					ClsLib.ShowMsg("저장 되었습니다.");
 					return true;
 				}
 				catch
 				{
+					if (sw != null) sw.Dispose();	// 쓰다 멈춘 파일을 닫는다
 					ClsLib.ShowMsgE("파일 저장중 문제가 발생했습니다.");
 					return false;
 				}

@@ -69,7 +69,7 @@ namespace ProdMan
                     excelApp.AlertBeforeOverwriting = false;
 
                     ExcelWorkBook.SaveAs(dlg.FileName, Excel.XlFileFormat.xlOpenXMLWorkbook, null, null,
-					                     false, false, Excel.XlSaveAsAccessMode.xlShared, false, false, null, null, null);
+					                     false, false, Excel.XlSaveAsAccessMode.xlNoChange, false, false, null, null, null);
 
                     ClsLib.ShowMsg("저장 되었습니다.");
                     ExcelWorkBook.Close(false, null, null);

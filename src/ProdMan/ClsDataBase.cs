@@ -74,6 +74,7 @@ namespace ProdMan
             }
             catch (Exception exc)
             {
+                DbCnn.Close();                 // DB 닫기
                 ClsLib.ShowMsgE(strQuery + " " + exc.Message, "DB Select 오류");
                 return false;
             }
@@ -103,6 +104,7 @@ namespace ProdMan
             }
             catch (Exception exc)
             {
+                DbCnn.Close();                 // DB 닫기
                 ClsLib.ShowMsgE(strQuery + " " + exc.Message, "DB Select 오류");
                 return false;
             }
@@ -126,6 +128,39 @@ namespace ProdMan
             }
             catch (Exception exc)
             {
+                DbCnn.Close();                 // DB 닫기
+                ClsLib.ShowMsgE(strQuery + " " + exc.Message, "DB Execute 오류");
+                return false;
+            }
+            DbCnn.Close();                 // DB 닫기
+            return true;
+        }
+
+        // MDB 데이타베이스 여러 문장을 한 트랜잭션으로 삽입, 수정, 삭제 (하나라도 실패하면 모두 취소)
+        public static bool DataExecute(string[] arrQuery)
+        {
+            OleDbTransaction DBTran = null;
+            string strQuery = "";
+
+            try
+            {
+                DbCnn.Open();
+                DBTran = DbCnn.BeginTransaction();
+                foreach (string strItem in arrQuery)
+                {
+                    strQuery = strItem;
+                    ClsLib.WriteLog(strQuery);
+                    OleDbCommand DBCmd = new OleDbCommand(strQuery, DbCnn);
+                    DBCmd.Transaction = DBTran;
+                    DBCmd.ExecuteNonQuery();
+                    DBCmd.Dispose();
+                }
+                DBTran.Commit();
+            }
+            catch (Exception exc)
+            {
+                if (DBTran != null) DBTran.Rollback();
+                DbCnn.Close();                 // DB 닫기
                 ClsLib.ShowMsgE(strQuery + " " + exc.Message, "DB Execute 오류");
                 return false;
             }

@@ -287,7 +287,8 @@ this.PerformLayout();
                 foreach (string line in lines)
                 {
                      if (line != "점포코드,입고처,반품일,TYPE,TYPECD,브랜드,BOX 번호,상품코드,수량" 
-                        && line != "점포코드,입고처,반품일,TYPE,TYPECD,브랜드,BOX 번호,상품코드,수량,운송장번호")   
+                        && line != "점포코드,입고처,반품일,TYPE,TYPECD,브랜드,BOX 번호,상품코드,수량,운송장번호"
+                        && line.Split(',').Length >= 9)   // 빈 줄과 열이 모자란 줄은 건너뛴다
                     {
                         foreach (string item in line.Split(','))
                         {
@@ -324,9 +325,14 @@ this.PerformLayout();
                 OleDbDataAdapter da = new OleDbDataAdapter();
                 da.SelectCommand = cmd;
                 DataSet ds = new DataSet();
-                da.Fill(ds);
-
-                conn.Close();
+                try
+                {
+                    da.Fill(ds);
+                }
+                finally
+                {
+                    conn.Close();
+                }
 
                 if (ds.Tables.Count < 1)
                 {
@@ -352,7 +358,7 @@ this.PerformLayout();
                         sRow[7] = ds.Tables[0].Rows[iNo][5].ToString();
                         sRow[8] = ds.Tables[0].Rows[iNo][7].ToString();
                         sRow[9] = ds.Tables[0].Rows[iNo][8].ToString();
-                        sRow[10] = ds.Tables[0].Rows[iNo][9].ToString();
+                        sRow[10] = ds.Tables[0].Columns.Count > 9 ? ds.Tables[0].Rows[iNo][9].ToString() : "";
                         lvDetail.Items.Add(new ListViewItem(sRow));
                     }
                 }
@@ -379,9 +385,14 @@ this.PerformLayout();
             OleDbDataAdapter da = new OleDbDataAdapter();
             da.SelectCommand = cmd;
             DataSet ds =  new DataSet();
-            da.Fill(ds);
-
-            conn.Close();
+            try
+            {
+                da.Fill(ds);
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             if (ds.Tables.Count < 1)
             {

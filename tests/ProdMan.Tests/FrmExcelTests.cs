@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MiniExcelLibs;
 using Xunit;
 
 namespace ProdMan.Tests
@@ -55,6 +57,15 @@ namespace ProdMan.Tests
             Assert.Equal(new[] { "", "", "" }, Marks());
             Call(frm, "cmdAllcheck_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "P", "P", "P" }, Marks());
+
+            // 운송장번호 열이 없는 아홉 열의 엑셀 파일
+            MiniExcel.SaveAs(strDir + "nine.xlsx", new[] { new Dictionary<string, object> {
+                { "점포코드", "1001" }, { "입고처", "2001" }, { "반품일", "20261205" }, { "TYPE", "반품" }, { "TYPECD", "R" },
+                { "브랜드", "ABC" }, { "BOX 번호", "3-3" }, { "상품코드", "ABC4444" }, { "수량", "5" } } });
+            dialogs.FilePath = strDir + "nine.xlsx";
+            Call(frm, "cmdStore1_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "ABC4444" }, lvDetail.Items.Cast<ListViewItem>().Select(item => item.SubItems[8].Text));
+            Assert.Equal("", lvDetail.Items[0].SubItems[10].Text);
         }
 
         [Fact]

@@ -93,8 +93,11 @@ namespace ProdMan.Tests
             Assert.Equal(new[] { "마감", "마감", "마감" }, Column(lvDetail, 7));
             Assert.Equal(new[] { "2-1", "2-1", "2-2" }, Column(lvDetail, 10));
 
+            // 마감취소는 고른 브랜드만 다시 연다
+            Exec("INSERT INTO InOutHeader VALUES ('1001', '2001', '" + strDate + "', 'R', 9, 'XYZ', 'Y', '9-9', '')");
             Click("cmdDoCnl_Click");
-            Assert.Equal(new[] { "", "" }, Header("IsConfirm"));
+            Assert.Equal(new[] { "", "", "Y" }, Header("IsConfirm"));
+            Assert.Equal(new[] { "", "", "9-9" }, Header("BoxNoPrn"));
             Assert.Equal(new[] { "마감전", "마감전", "마감전" }, Column(lvDetail, 7));
         }
 

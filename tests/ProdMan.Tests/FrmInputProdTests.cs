@@ -257,6 +257,22 @@ namespace ProdMan.Tests
             Assert.Equal("N", Select("SELECT IsConfirm FROM InOutHeader WHERE BoxNo = 1").Rows[0][0].ToString());
             Assert.Equal("", Txt("txtBox").Text);
             Assert.Equal("2", Txt("txtTQty").Text);
+
+            // Access 는 ProdNo TEXT(30) 보다 긴 코드를 거절한다 (SQLite 는 길이를 두지 않아 트리거로 같게 한다)
+            Exec("CREATE TRIGGER ProdNoSize BEFORE INSERT ON InOutDetail WHEN length(NEW.ProdNo) > 30 BEGIN SELECT RAISE(ABORT, 'The field is too small'); END");
+            SeedBox(2, "N", "R", "", "OLD0002");
+            Txt("txtBox").Text = "2";
+            Lv("lvDetail").Items[0].Checked = true;
+            Click("cmdDelete_Click");
+            Enter("txtCode", new string('A', 31));
+            dialogs.Texts.Clear();
+            Click("cmdSave_Click");
+            Assert.DoesNotContain("저장 되었습니다.", dialogs.Texts);
+            Assert.Equal("2", Txt("txtBox").Text);
+            // 저장 전의 박스가 그대로 남고, 다음 조회도 된다
+            Assert.Equal("OLD0002", Select("SELECT ProdNo FROM InOutDetail WHERE BoxNo = 2").Rows[0][0].ToString());
+            Txt("txtBox").Text = "1";
+            Assert.Equal(new[] { "ABC1111", "ABC1111" }, Lines("lvDetail", 2));
         }
 
         [Fact]
@@ -314,6 +330,14 @@ namespace ProdMan.Tests
             Click("cmdDeleteBrand_Click");
             Assert.Equal("삭제 되었습니다.", dialogs.Last);
             Assert.Equal(0, Select("SELECT * FROM InOutHeader").Rows.Count + Select("SELECT * FROM InOutDetail").Rows.Count);
+
+            // 열린 박스를 보고 있어도 마감된 박스가 있는 브랜드는 지우지 않는다
+            SeedBox(5, "N", "R", "", "ABC5555");
+            SeedBox(6, "Y", "R", "", "ABC6666");
+            Txt("txtBox").Text = "5";
+            Click("cmdDeleteBrand_Click");
+            Assert.Equal("마감된 자료입니다. [처리불가]", dialogs.Last);
+            Assert.Equal(2, Select("SELECT * FROM InOutDetail").Rows.Count);
         }
 
         [Fact]

@@ -398,11 +398,12 @@ namespace ProdMan
 				picBtn.Image = ImgFileUP;
 				if (this.picBtn.DisplayRectangle.Contains(e.X, e.Y) && bThisClick.Equals(true))
 				{
+					this.bThisClick = false;
 					this.DoingEvent(this, this.sBtnCaption);
 				}
 				this.bThisClick = false;
 			}
-			catch
+			catch (NullReferenceException) when (this.DoingEvent == null)	// 처리기의 오류는 그대로 알린다
 			{
 				MessageBox.Show("버튼 이미지 컨트롤의 DoingEvent가 사용되지 않았습니다.");
 			}
@@ -445,7 +446,7 @@ namespace ProdMan
 				case ENAlignment.AL_LEFTBOTTOM :
 				{
 					nDX = nSLeft;
-					nDY = (int)(this.picBtn.Height - g.MeasureString(sCaption, TextFont).Height - nSTop) + nSTop;
+					nDY = (int)(this.picBtn.Height - g.MeasureString(sCaption, TextFont).Height - nSTop);
 					if (nDY < nSTop) nDY = nSTop;
 					
 					break;
@@ -478,7 +479,7 @@ namespace ProdMan
 					nDX = (int)((this.picBtn.Width - nSLeft * 2 - g.MeasureString(sCaption, TextFont).Width) / 2) + nSLeft;
 					if (nDX < nSLeft) nDX = nSLeft;
 
-					nDY = (int)(this.picBtn.Height - g.MeasureString(sCaption, TextFont).Height - nSTop) + nSTop;
+					nDY = (int)(this.picBtn.Height - g.MeasureString(sCaption, TextFont).Height - nSTop);
 					if (nDY < nSTop) nDY = nSTop;
 
 					break;
@@ -486,7 +487,7 @@ namespace ProdMan
 
 				case ENAlignment.AL_RIGHTTOP :
 				{
-					nDX = (int)(this.picBtn.Width - g.MeasureString(sCaption, TextFont).Width - nSLeft) + nSLeft;
+					nDX = (int)(this.picBtn.Width - g.MeasureString(sCaption, TextFont).Width - nSLeft);
 					if (nDX < nSLeft) nDX = nSLeft;
 
 					nDY = nSTop;
@@ -496,7 +497,7 @@ namespace ProdMan
 
 				case ENAlignment.AL_RIGHTMIDDLE :
 				{
-					nDX = (int)(this.picBtn.Width - g.MeasureString(sCaption, TextFont).Width - nSLeft) + nSLeft;
+					nDX = (int)(this.picBtn.Width - g.MeasureString(sCaption, TextFont).Width - nSLeft);
 					if (nDX < nSLeft) nDX = nSLeft;
 
 					nDY = (int)((this.picBtn.Height - nSTop * 2 - g.MeasureString(sCaption, TextFont).Height) / 2) + nSTop;
@@ -507,10 +508,10 @@ namespace ProdMan
 
 				case ENAlignment.AL_RIGHTBOTTOM :
 				{
-					nDX = (int)(this.picBtn.Width - g.MeasureString(sCaption, TextFont).Width - nSLeft) + nSLeft;
+					nDX = (int)(this.picBtn.Width - g.MeasureString(sCaption, TextFont).Width - nSLeft);
 					if (nDX < nSLeft) nDX = nSLeft;
 
-					nDY = (int)(this.picBtn.Height - g.MeasureString(sCaption, TextFont).Height - nSTop) + nSTop;
+					nDY = (int)(this.picBtn.Height - g.MeasureString(sCaption, TextFont).Height - nSTop);
 					if (nDY < nSTop) nDY = nSTop;
 
 					break;

@@ -190,7 +190,8 @@ namespace ProdMan
                          , InOutHeader.IsConfirm
                          , InOutDetail.ProdNo
                          , InOutHeader.BoxNoPrn
-                         , InOutHeader.InvoiceNo";
+                         , InOutHeader.InvoiceNo
+                  ORDER BY InOutHeader.BoxNo, InOutDetail.ProdNo";
 			string[] strValue = new string[13];
 			string strPrint = "";
 			int nStoreSum = 0;
@@ -547,7 +548,7 @@ namespace ProdMan
 			}
 			string strQuery = "";
 
-			strQuery =  $@"UPDATE InOutHeader SET IsConfirm = '',      BoxNoPrn = '' WHERE StoreIDFrom = '{SqlText(this.txtStoreF.Text.Trim())}'      AND StoreIDTo = '{SqlText(this.txtStoreT.Text.Trim())}'      AND DateInOut = '{dtDate.Value.ToString("yyyyMMdd")}'      AND InOutID = '{SqlText(this.txtInOut.Text.Trim())}' ";
+			strQuery =  $@"UPDATE InOutHeader SET IsConfirm = '',      BoxNoPrn = '' WHERE StoreIDFrom = '{SqlText(this.txtStoreF.Text.Trim())}'      AND StoreIDTo = '{SqlText(this.txtStoreT.Text.Trim())}'      AND DateInOut = '{dtDate.Value.ToString("yyyyMMdd")}'      AND InOutID = '{SqlText(this.txtInOut.Text.Trim())}'      AND BrandID = '{SqlText(this.cboBrand.Text.Trim())}' ";
 			ClsDataBase.DataExecute(strQuery);
 			cmdSeek_Click(null, null);
 		}

@@ -604,6 +604,8 @@ namespace ProdMan
                 #endregion
             }
 
+            // 박스의 헤더와 상세를 한 트랜잭션으로 바꾼다 (하나라도 실패하면 저장 전 그대로)
+            List<string> lstSql = new List<string>();
             strSql = "";
             strSql = "DELETE FROM InOutHeader WHERE StoreIDFrom = '" + SqlText(this.txtStoreF.Text.Trim()) + "'"
             +"      AND StoreIDTo = '" + SqlText(this.txtStoreT.Text.Trim()) + "' "
@@ -612,7 +614,7 @@ namespace ProdMan
             +"      AND BoxNo = " + this.txtBox.Text.Trim() + " "
             +"      AND InOutID = '" + SqlText(this.txtInOut.Text.Trim()) + "' ";
 
-            ClsDataBase.DataExecute(strSql);
+            lstSql.Add(strSql);
 
             strSql = "";
             strSql = "DELETE FROM InOutDetail WHERE StoreIDFrom = '" + SqlText(this.txtStoreF.Text.Trim()) + "' "
@@ -622,7 +624,7 @@ namespace ProdMan
             + "      AND BoxNo = " + this.txtBox.Text.Trim() + " "
             + "      AND InOutID = '" + SqlText(this.txtInOut.Text.Trim()) + "' ";
 
-            ClsDataBase.DataExecute(strSql);
+            lstSql.Add(strSql);
 
             strSql = "";
             strSql = "INSERT INTO InOutHeader (StoreIDFrom, StoreIDTo, DateInOut, InOutID, BoxNo, BrandID, IsConfirm, BoxNoPrn, InvoiceNo) ";
@@ -636,7 +638,7 @@ namespace ProdMan
             strSql = strSql + "'N', ";
             strSql = strSql + "'' ";
             strSql = strSql + ",'" + (bolInvocieCheck ? SqlText(this.txtInvoiceNo.Text.Trim()) : "") + "') ";
-            ClsDataBase.DataExecute(strSql);
+            lstSql.Add(strSql);
 
             for (int i = 0; i < this.lvDetail.Items.Count; i++)
             {
@@ -651,7 +653,12 @@ namespace ProdMan
                 strSql = strSql + string.Format("{0}", i + 1) + ", ";
                 strSql = strSql + "'" + SqlText(this.lvDetail.Items[i].SubItems[2].Text.ToString()) + "', ";
                 strSql = strSql + this.lvDetail.Items[i].SubItems[3].Text.ToString() + ") ";
-                ClsDataBase.DataExecute(strSql);
+                lstSql.Add(strSql);
+            }
+
+            if (ClsDataBase.DataExecute(lstSql.ToArray()).Equals(false))
+            {
+                return;
             }
 
             ClsLib.ShowMsg("저장 되었습니다.");
@@ -801,7 +808,15 @@ namespace ProdMan
                     ClsLib.ShowMsgE("브랜드를 선택하십시오.");
                     return;
                 }
-                if (lblEnd.Visible == true) { ClsLib.ShowMsgE("마감된 자료입니다. [처리불가]"); txtCode.SelectAll(); return; }
+                // 보고 있는 박스만이 아니라 브랜드의 박스 중 하나라도 마감되었으면 처리불가
+                string strChkSql = "SELECT BoxNo FROM InOutHeader WHERE StoreIDFrom = '" + SqlText(this.txtStoreF.Text.Trim()) + "' "
+                + "      AND StoreIDTo = '" + SqlText(this.txtStoreT.Text.Trim()) + "' "
+                + "      AND DateInOut = '" + string.Format("{0:yyyyMMdd}", this.dtDate.Value) + "' "
+                + "      AND InOutID = '" + SqlText(this.txtInOut.Text.Trim()) + "' "
+                + "      AND BrandID = '" + SqlText(this.txtBrand.Text.Trim()) + "' "
+                + "      AND IsConfirm = 'Y' ";
+                DataSet DS = new DataSet();
+                if (lblEnd.Visible == true || ClsDataBase.DataSelectNoneMsg(strChkSql, ref DS).Equals(true)) { ClsLib.ShowMsgE("마감된 자료입니다. [처리불가]"); txtCode.SelectAll(); return; }
 
                 string strSql = "";
                 strSql = "DELETE FROM InOutHeader WHERE StoreIDFrom = '" + SqlText(this.txtStoreF.Text.Trim()) + "' "
