@@ -1,7 +1,7 @@
 // Stand-in for Excel automation (Microsoft.Office.Interop.Excel). Excel is a host program that is
 // not here: this keeps the cell values that are set and, on SaveAs, writes them with MiniExcel to
 // the .xlsx file named, sheet "Sheet1". The formatting calls (NumberFormatLocal, AutoFit,
-// HorizontalAlignment) change nothing. Only the types and members ClsXcel.cs uses are here.
+// HorizontalAlignment) change nothing. Only the types and members ClsExcel.cs uses are here.
 using System.Collections.Generic;
 using System.Data;
 using MiniExcelLibs;
