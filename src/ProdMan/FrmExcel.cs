@@ -148,7 +148,7 @@ this.cmdFile.Size = new System.Drawing.Size(92, 28);
 this.cmdFile.TabIndex = 65;
 this.cmdFile.Text = "파일명";
 this.cmdFile.UseVisualStyleBackColor = true;
-this.cmdFile.Click += new System.EventHandler(this.cmdStore1_Click);
+this.cmdFile.Click += new System.EventHandler(this.cmdFile_Click);
 // 
 // cmdPrint
 // 
@@ -266,7 +266,7 @@ this.PerformLayout();
         //<summary>
         //파일열기
         //</summary>
-        private void cmdStore1_Click(object sender, EventArgs e)
+        private void cmdFile_Click(object sender, EventArgs e)
         {
             int iNo;
             string[] sRow = new string[11];

@@ -69,13 +69,13 @@ namespace ProdMan
             this.cmdDelete = new System.Windows.Forms.Button();
             this.lblEnd = new System.Windows.Forms.Label();
             this.cmdDeleteBox = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdDeleteBrand = new System.Windows.Forms.Button();
             this.lblTot = new System.Windows.Forms.Label();
             this.lblTotDisp = new System.Windows.Forms.Label();
             this.ibTBox = new ImageBtn();
             this.ibTQty = new ImageBtn();
             this.txtInvoiceNo = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.cmdInvoiceNo = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // txtStoreF
@@ -449,16 +449,16 @@ namespace ProdMan
             this.cmdDeleteBox.UseVisualStyleBackColor = true;
             this.cmdDeleteBox.Click += new System.EventHandler(this.cmdDeleteBox_Click);
             // 
-            // button1
+            // cmdDeleteBrand
             // 
-            this.button1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.button1.Location = new System.Drawing.Point(780, 379);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(85, 50);
-            this.button1.TabIndex = 73;
-            this.button1.Text = "Brand 삭제";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.cmdDeleteBrand_Click);
+            this.cmdDeleteBrand.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.cmdDeleteBrand.Location = new System.Drawing.Point(780, 379);
+            this.cmdDeleteBrand.Name = "cmdDeleteBrand";
+            this.cmdDeleteBrand.Size = new System.Drawing.Size(85, 50);
+            this.cmdDeleteBrand.TabIndex = 73;
+            this.cmdDeleteBrand.Text = "Brand 삭제";
+            this.cmdDeleteBrand.UseVisualStyleBackColor = true;
+            this.cmdDeleteBrand.Click += new System.EventHandler(this.cmdDeleteBrand_Click);
             // 
             // lblTot
             // 
@@ -521,27 +521,27 @@ namespace ProdMan
             this.txtInvoiceNo.Visible = false;
             this.txtInvoiceNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtInvoiceNo_KeyDown);
             // 
-            // button2
+            // cmdInvoiceNo
             // 
-            this.button2.Location = new System.Drawing.Point(368, 102);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(83, 28);
-            this.button2.TabIndex = 77;
-            this.button2.Text = "송장No";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Visible = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.cmdInvoiceNo.Location = new System.Drawing.Point(368, 102);
+            this.cmdInvoiceNo.Name = "cmdInvoiceNo";
+            this.cmdInvoiceNo.Size = new System.Drawing.Size(83, 28);
+            this.cmdInvoiceNo.TabIndex = 77;
+            this.cmdInvoiceNo.Text = "송장No";
+            this.cmdInvoiceNo.UseVisualStyleBackColor = true;
+            this.cmdInvoiceNo.Visible = false;
+            this.cmdInvoiceNo.Click += new System.EventHandler(this.cmdInvoiceNo_Click);
             // 
             // FrmInputProd
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(871, 714);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.cmdInvoiceNo);
             this.Controls.Add(this.txtInvoiceNo);
             this.Controls.Add(this.lblTotDisp);
             this.Controls.Add(this.lblTot);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.cmdDeleteBrand);
             this.Controls.Add(this.cmdDeleteBox);
             this.Controls.Add(this.lblEnd);
             this.Controls.Add(this.cmdDelete);
@@ -628,10 +628,10 @@ namespace ProdMan
         private System.Windows.Forms.Button cmdDelete;
         private System.Windows.Forms.Label lblEnd;
         private System.Windows.Forms.Button cmdDeleteBox;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdDeleteBrand;
         private System.Windows.Forms.Label lblTot;
         private System.Windows.Forms.Label lblTotDisp;
         private System.Windows.Forms.TextBox txtInvoiceNo;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button cmdInvoiceNo;
     }
 }

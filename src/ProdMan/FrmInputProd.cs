@@ -479,9 +479,9 @@ namespace ProdMan
                 }
             }
 
-            if (this.button2.Visible.Equals(bolDiv).Equals(false))
+            if (this.cmdInvoiceNo.Visible.Equals(bolDiv).Equals(false))
             {
-                button2.Visible = bolDiv;
+                cmdInvoiceNo.Visible = bolDiv;
                 txtInvoiceNo.Visible = bolDiv;
                 if (txtInvoiceNo.Visible.Equals(false))
                 {
@@ -845,7 +845,7 @@ namespace ProdMan
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void cmdInvoiceNo_Click(object sender, EventArgs e)
         {
             txtInvoiceNo.SelectAll();
             txtInvoiceNo.Focus();

@@ -24,7 +24,7 @@ namespace ProdMan.Tests
                 "1001,2001,20261205,반품,R,ABC, 2-2,ABC3333,4," });
             frm = dialogs.Show(new FrmExcel());
             dialogs.FilePath = strDir + "load.csv";
-            Call(frm, "cmdStore1_Click", null, EventArgs.Empty);
+            Call(frm, "cmdFile_Click", null, EventArgs.Empty);
         }
 
         private ListView lvDetail
@@ -63,7 +63,7 @@ namespace ProdMan.Tests
                 { "점포코드", "1001" }, { "입고처", "2001" }, { "반품일", "20261205" }, { "TYPE", "반품" }, { "TYPECD", "R" },
                 { "브랜드", "ABC" }, { "BOX 번호", "3-3" }, { "상품코드", "ABC4444" }, { "수량", "5" } } });
             dialogs.FilePath = strDir + "nine.xlsx";
-            Call(frm, "cmdStore1_Click", null, EventArgs.Empty);
+            Call(frm, "cmdFile_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "ABC4444" }, lvDetail.Items.Cast<ListViewItem>().Select(item => item.SubItems[8].Text));
             Assert.Equal("", lvDetail.Items[0].SubItems[10].Text);
         }

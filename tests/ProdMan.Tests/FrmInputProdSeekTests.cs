@@ -161,7 +161,7 @@ namespace ProdMan.Tests
             using (FrmExcel frmExcel = dialogs.Show(new FrmExcel()))
             {
                 dialogs.FilePath = strFile;
-                Call(frmExcel, "cmdStore1_Click", null, EventArgs.Empty);
+                Call(frmExcel, "cmdFile_Click", null, EventArgs.Empty);
                 ListView lvLoaded = Get<ListView>(frmExcel, "lvDetail");
                 Assert.Equal(Column(lvDetail, 8), Column(lvLoaded, 8));
                 Assert.Equal(Column(lvDetail, 9), Column(lvLoaded, 9));

@@ -109,7 +109,7 @@ namespace ProdMan.Tests
             Click("cmdInOut_Click");
             Assert.Equal("택배반품", Txt("txtInOutName").Text);
             Assert.True(Txt("txtInvoiceNo").Visible);
-            Assert.True(Get<Button>(frm, "button2").Visible);
+            Assert.True(Get<Button>(frm, "cmdInvoiceNo").Visible);
         }
 
         [Fact]
