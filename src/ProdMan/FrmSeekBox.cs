@@ -1,13 +1,12 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace ProdMan
 {
-    using System;
-    using System.Data;
-    using System.Drawing;
-    using System.Windows.Forms;
-
     public class FrmSeekBox : Form
     {
-        // Fields
         private System.ComponentModel.IContainer components = null;
         private int iWidth;
         private int iHeight;
@@ -25,7 +24,6 @@ namespace ProdMan
         private string strInOutID = "";
         private string strBrandID = "";
 
-        // Methods
         public FrmSeekBox(string strSF, string strST, DateTime dDate, string strInOut, string strBrand)
         {
             this.InitializeComponent();
@@ -48,9 +46,9 @@ namespace ProdMan
             {
                 for (int j = 0; j < ClsBox.ROW_CNT; j++)
                 {
-                    graphics.DrawRectangle(Pens.Black, (int) (i * this.iWidth), (int) (j * this.iHeight), this.iWidth, this.iHeight);
-                    graphics.DrawRectangle(Pens.White, (int) ((i * this.iWidth) - 1), (int) ((j * this.iHeight) - 1), (int) (this.iWidth - 2), (int) (this.iHeight - 2));
-                    graphics.DrawRectangle(Pens.White, (int) ((i * this.iWidth) - 2), (int) ((j * this.iHeight) - 2), (int) (this.iWidth - 4), (int) (this.iHeight - 4));
+                    graphics.DrawRectangle(Pens.Black, i * this.iWidth, j * this.iHeight, this.iWidth, this.iHeight);
+                    graphics.DrawRectangle(Pens.White, (i * this.iWidth) - 1, (j * this.iHeight) - 1, this.iWidth - 2, this.iHeight - 2);
+                    graphics.DrawRectangle(Pens.White, (i * this.iWidth) - 2, (j * this.iHeight) - 2, this.iWidth - 4, this.iHeight - 4);
                 }
             }
             this.InitBox(iPage, graphics);
@@ -67,20 +65,20 @@ namespace ProdMan
         private void InitBox(int iPage, Graphics gr)
         {
             string strSQL = "";
-            string str2 = "";
+            string strUsedBox = "";
             DataSet dsData = new DataSet();
-            strSQL = string.Format("SELECT      BoxNo, COUNT(ProdNo) AS InCnt FROM  (SELECT BoxNo, ProdNo      FROM  InOutDetail      WHERE StoreIDFrom = '{0}'          AND StoreIDTo = '{1}'          AND DateInOut = '{2}'          AND BrandID = '{3}'          AND InOutID = '{4}'          AND BoxNo >= {5}          AND BoxNo < {6}      GROUP BY BoxNo, ProdNo) AS GrpDetail GROUP BY BoxNo ORDER BY BoxNo ", new object[] { SqlText(this.strStoreF), SqlText(this.strStoreT), string.Format("{0:yyyyMMdd}", this.DateInOut), SqlText(this.strBrandID), SqlText(this.strInOutID), (iPage * ClsBox.COL_CNT) * ClsBox.ROW_CNT + 1, ((iPage + 1) * ClsBox.COL_CNT) * ClsBox.ROW_CNT + 1 });
+            strSQL = string.Format("SELECT      BoxNo, COUNT(ProdNo) AS InCnt FROM  (SELECT BoxNo, ProdNo      FROM  InOutDetail      WHERE StoreIDFrom = '{0}'          AND StoreIDTo = '{1}'          AND DateInOut = '{2}'          AND BrandID = '{3}'          AND InOutID = '{4}'          AND BoxNo >= {5}          AND BoxNo < {6}      GROUP BY BoxNo, ProdNo) AS GrpDetail GROUP BY BoxNo ORDER BY BoxNo ", SqlText(this.strStoreF), SqlText(this.strStoreT), string.Format("{0:yyyyMMdd}", this.DateInOut), SqlText(this.strBrandID), SqlText(this.strInOutID), (iPage * ClsBox.COL_CNT) * ClsBox.ROW_CNT + 1, ((iPage + 1) * ClsBox.COL_CNT) * ClsBox.ROW_CNT + 1);
             if (ClsDataBase.DataSelectNoneMsg(strSQL, ref dsData) == true)
             {
                 for (int i = 0; i < dsData.Tables[0].Rows.Count; i++)
                 {
-                    str2 = str2 + "|" + int.Parse(dsData.Tables[0].Rows[i]["BoxNo"].ToString()) + "|";
+                    strUsedBox = strUsedBox + "|" + int.Parse(dsData.Tables[0].Rows[i]["BoxNo"].ToString()) + "|";
                     this.InitData(gr, int.Parse(dsData.Tables[0].Rows[i]["BoxNo"].ToString()) - ((iPage * ClsBox.COL_CNT) * ClsBox.ROW_CNT), true, dsData.Tables[0].Rows[i]["BoxNo"].ToString() + "  [" + dsData.Tables[0].Rows[i]["InCnt"].ToString() + "종류]");
                 }
             }
             for (int j = iPage * (ClsBox.COL_CNT * ClsBox.ROW_CNT); j < ((iPage + 1) * ClsBox.COL_CNT) * ClsBox.ROW_CNT; j++)
             {
-                if (str2.Replace("|" + string.Format("{0}", j + 1) + "|", "").Length == str2.Length)
+                if (strUsedBox.Replace("|" + string.Format("{0}", j + 1) + "|", "").Length == strUsedBox.Length)
                 {
                     this.InitData(gr, (j + 1) - ((iPage * ClsBox.COL_CNT) * ClsBox.ROW_CNT), false, string.Format("{0}", j + 1));
                 }
@@ -103,13 +101,13 @@ namespace ProdMan
             }
             if (isUsed == false)
             {
-                gr.FillRectangle(Brushes.White, (float) (((x - 1) * this.iWidth) + 3), (float) ((y * this.iHeight) + 3), (float) (this.iWidth - 6), (float) (this.iHeight - 6));
-                gr.DrawString(strName, fntName, Brushes.Black, new RectangleF((float) (((x - 1) * this.iWidth) + 4), (float) ((y * this.iHeight) + 4), (float) (this.iWidth - 8), (float) (this.iHeight - 8)));
+                gr.FillRectangle(Brushes.White, ((x - 1) * this.iWidth) + 3, (y * this.iHeight) + 3, this.iWidth - 6, this.iHeight - 6);
+                gr.DrawString(strName, fntName, Brushes.Black, new RectangleF(((x - 1) * this.iWidth) + 4, (y * this.iHeight) + 4, this.iWidth - 8, this.iHeight - 8));
             }
             else
             {
-                gr.FillRectangle(Brushes.DarkBlue, (float) (((x - 1) * this.iWidth) + 3), (float) ((y * this.iHeight) + 3), (float) (this.iWidth - 6), (float) (this.iHeight - 6));
-                gr.DrawString(strName, fntName, Brushes.White, new RectangleF((float) (((x - 1) * this.iWidth) + 4), (float) ((y * this.iHeight) + 4), (float) (this.iWidth - 8), (float) (this.iHeight - 8)));
+                gr.FillRectangle(Brushes.DarkBlue, ((x - 1) * this.iWidth) + 3, (y * this.iHeight) + 3, this.iWidth - 6, this.iHeight - 6);
+                gr.DrawString(strName, fntName, Brushes.White, new RectangleF(((x - 1) * this.iWidth) + 4, (y * this.iHeight) + 4, this.iWidth - 8, this.iHeight - 8));
             }
             fntName.Dispose();
         }
@@ -144,19 +142,19 @@ namespace ProdMan
 
         private void picBox_MouseDown(object sender, MouseEventArgs e)
         {
-            int num = e.X / this.iWidth;
-            int num2 = e.Y / this.iHeight;
-            this.strCode = string.Format("{0}", (num + 1) + (num2 * ClsBox.COL_CNT));
+            int iCol = e.X / this.iWidth;
+            int iRow = e.Y / this.iHeight;
+            this.strCode = string.Format("{0}", (iCol + 1) + (iRow * ClsBox.COL_CNT));
         }
 
         private void picBox_MouseUp(object sender, MouseEventArgs e)
         {
-            int num = e.X / this.iWidth;
-            int num2 = e.Y / this.iHeight;
-            if (this.strCode.Equals(string.Format("{0}", (num + 1) + (num2 * ClsBox.COL_CNT))))
+            int iCol = e.X / this.iWidth;
+            int iRow = e.Y / this.iHeight;
+            if (this.strCode.Equals(string.Format("{0}", (iCol + 1) + (iRow * ClsBox.COL_CNT))))
             {
                 this.strCode = string.Format("{0}", (this.iPageNo * (ClsBox.COL_CNT * ClsBox.ROW_CNT)) + int.Parse(this.strCode));
-                base.Close();
+                this.Close();
             }
             else
             {
@@ -167,7 +165,7 @@ namespace ProdMan
         private void cmdExit_Click(object sender, EventArgs e)
         {
             this.strCode = "";
-            base.Close();
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -188,69 +186,69 @@ namespace ProdMan
             this.cmdFirst = new Button();
             this.cmdExit = new Button();
             ((System.ComponentModel.ISupportInitialize) this.picBox).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.picBox.BackColor = SystemColors.ActiveCaption;
-            this.picBox.Location = new Point(2, 0x25);
+            this.picBox.Location = new Point(2, 37);
             this.picBox.Name = "picBox";
             this.picBox.Size = new Size(700, 700);
             this.picBox.TabIndex = 0;
             this.picBox.TabStop = false;
             this.picBox.MouseDown += new MouseEventHandler(this.picBox_MouseDown);
             this.picBox.MouseUp += new MouseEventHandler(this.picBox_MouseUp);
-            this.cmdPrev.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.cmdPrev.Location = new Point(0x161, 2);
+            this.cmdPrev.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.cmdPrev.Location = new Point(353, 2);
             this.cmdPrev.Name = "cmdPrev";
-            this.cmdPrev.Size = new Size(0x72, 0x23);
+            this.cmdPrev.Size = new Size(114, 35);
             this.cmdPrev.TabIndex = 1;
             this.cmdPrev.Text = "이전";
             this.cmdPrev.UseVisualStyleBackColor = true;
             this.cmdPrev.Click += new EventHandler(this.cmdPrev_Click);
-            this.cmdNext.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.cmdNext.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.cmdNext.Location = new Point(470, 2);
             this.cmdNext.Name = "cmdNext";
-            this.cmdNext.Size = new Size(0x72, 0x23);
+            this.cmdNext.Size = new Size(114, 35);
             this.cmdNext.TabIndex = 2;
             this.cmdNext.Text = "다음";
             this.cmdNext.UseVisualStyleBackColor = true;
             this.cmdNext.Click += new EventHandler(this.cmdNext_Click);
             this.lblPage.AutoSize = true;
-            this.lblPage.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.lblPage.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.lblPage.Location = new Point(6, 11);
             this.lblPage.Name = "lblPage";
-            this.lblPage.Size = new Size(80, 0x10);
+            this.lblPage.Size = new Size(80, 16);
             this.lblPage.TabIndex = 3;
             this.lblPage.Text = "PAGE : 1";
-            this.cmdFirst.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.cmdFirst.Location = new Point(0xe9, 2);
+            this.cmdFirst.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.cmdFirst.Location = new Point(233, 2);
             this.cmdFirst.Name = "cmdFirst";
-            this.cmdFirst.Size = new Size(0x72, 0x23);
+            this.cmdFirst.Size = new Size(114, 35);
             this.cmdFirst.TabIndex = 4;
             this.cmdFirst.Text = "처음";
             this.cmdFirst.UseVisualStyleBackColor = true;
             this.cmdFirst.Click += new EventHandler(this.cmdFirst_Click);
-            this.cmdExit.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.cmdExit.Location = new Point(0x24c, 2);
+            this.cmdExit.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.cmdExit.Location = new Point(588, 2);
             this.cmdExit.Name = "cmdExit";
-            this.cmdExit.Size = new Size(0x72, 0x23);
+            this.cmdExit.Size = new Size(114, 35);
             this.cmdExit.TabIndex = 5;
             this.cmdExit.Text = "닫기";
             this.cmdExit.UseVisualStyleBackColor = true;
             this.cmdExit.Click += new EventHandler(this.cmdExit_Click);
-            base.AutoScaleDimensions = new SizeF(7f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x2c1, 740);
-            base.Controls.Add(this.cmdExit);
-            base.Controls.Add(this.cmdFirst);
-            base.Controls.Add(this.lblPage);
-            base.Controls.Add(this.cmdNext);
-            base.Controls.Add(this.cmdPrev);
-            base.Controls.Add(this.picBox);
-            base.Name = "FrmSeekBox";
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AutoScaleDimensions = new SizeF(7f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(705, 740);
+            this.Controls.Add(this.cmdExit);
+            this.Controls.Add(this.cmdFirst);
+            this.Controls.Add(this.lblPage);
+            this.Controls.Add(this.cmdNext);
+            this.Controls.Add(this.cmdPrev);
+            this.Controls.Add(this.picBox);
+            this.Name = "FrmSeekBox";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "BOX 찾기";
             ((System.ComponentModel.ISupportInitialize) this.picBox).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -1,13 +1,12 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace ProdMan
 {
-    using System;
-    using System.Data;
-    using System.Drawing;
-    using System.Windows.Forms;
-
     public class FrmSeekStore : Form
     {
-        // Fields
         private System.ComponentModel.IContainer components = null;
         private ListView lvList;
         private ColumnHeader colCode;
@@ -15,7 +14,6 @@ namespace ProdMan
         private Button cmdExit;
         public string strCode = "";
 
-        // Methods
         public FrmSeekStore() : this("SELECT StoreID AS Code, StoreName AS CodeName FROM Stores ORDER BY StoreID", "점포 찾기", "점포명")
         {
         }
@@ -49,14 +47,14 @@ namespace ProdMan
             if (this.lvList.SelectedItems.Count > 0)
             {
                 this.strCode = this.lvList.SelectedItems[0].Text;
-                base.Close();
+                this.Close();
             }
         }
 
         private void cmdExit_Click(object sender, EventArgs e)
         {
             this.strCode = "";
-            base.Close();
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -74,12 +72,12 @@ namespace ProdMan
             this.colCode = new ColumnHeader();
             this.colName = new ColumnHeader();
             this.cmdExit = new Button();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.lvList.Columns.AddRange(new ColumnHeader[] { this.colCode, this.colName });
-            this.lvList.Font = new Font("굴림체", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.lvList.Font = new Font("굴림체", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.lvList.FullRowSelect = true;
             this.lvList.GridLines = true;
-            this.lvList.Location = new Point(2, 0x25);
+            this.lvList.Location = new Point(2, 37);
             this.lvList.MultiSelect = false;
             this.lvList.Name = "lvList";
             this.lvList.Size = new Size(400, 450);
@@ -90,22 +88,22 @@ namespace ProdMan
             this.colCode.Text = "코드";
             this.colCode.Width = 80;
             this.colName.Width = 300;
-            this.cmdExit.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.cmdExit.Location = new Point(0x11e, 2);
+            this.cmdExit.Font = new Font("굴림", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.cmdExit.Location = new Point(286, 2);
             this.cmdExit.Name = "cmdExit";
-            this.cmdExit.Size = new Size(0x72, 0x23);
+            this.cmdExit.Size = new Size(114, 35);
             this.cmdExit.TabIndex = 1;
             this.cmdExit.Text = "닫기";
             this.cmdExit.UseVisualStyleBackColor = true;
             this.cmdExit.Click += new EventHandler(this.cmdExit_Click);
-            base.AutoScaleDimensions = new SizeF(7f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x194, 0x1e0);
-            base.Controls.Add(this.cmdExit);
-            base.Controls.Add(this.lvList);
-            base.Name = "FrmSeekStore";
-            base.StartPosition = FormStartPosition.CenterParent;
-            base.ResumeLayout(false);
+            this.AutoScaleDimensions = new SizeF(7f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(404, 480);
+            this.Controls.Add(this.cmdExit);
+            this.Controls.Add(this.lvList);
+            this.Name = "FrmSeekStore";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.ResumeLayout(false);
         }
     }
 }
